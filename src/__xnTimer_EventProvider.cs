@@ -99,5 +99,11 @@ namespace WelraVan
         {
             GC.SuppressFinalize(this);
         }
+
+        event __xnTimer_OnTimerEventHandler __xnTimer_Event.OnTimer
+        {
+            add { this.add_OnTimer(value); }
+            remove { this.remove_OnTimer(value); }
+        }
     }
 }
